@@ -36,7 +36,7 @@ public class Game
 		menu.restart = restart;
 		menu.quit = quit;
 		menu.player = player;
-		menu.score = level;
+		menu.score = score;
 		menu.tutorial = tutorial;
 		objects = new[] { score, level, player, tutorial, esc, restart, quit, coin, coin2, pause };
 		Time.deltaTime = 0.02f;

@@ -26,7 +26,7 @@ public class menu : MonoBehaviour
 
     void restartGame() {
         player.transform.position = new Vector3(2, 0.8f, -1);
-        score.GetComponent<Text>().text = "Level: " + score.GetComponent<Text>().text;
+        score.GetComponent<Text>().text = "0";
         tutorial.SetActive (true);
     }
 

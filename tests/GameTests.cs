@@ -49,11 +49,11 @@ public class GameTests
 	}
 
 	[Fact]
-	public void RestartAnswersOnlyWhileTheMenuIsOpenAndKeepsTheLevel()
+	public void RestartAnswersOnlyWhileTheMenuIsOpenAndResetsTheLevel()
 	{
 		Assert.StartsWith("player (-76, 0, -36)", After("k coin", "restart"));
-		Assert.StartsWith("player (2, 0.8, -1) | Level: 1 | menu open | cursor shown | tutorial shown", After("escape", "restart"));
-		Assert.Contains("Level: 2", After("coin"));
+		Assert.StartsWith("player (2, 0.8, -1) | Level: 0 | menu open | cursor shown | tutorial shown", After("escape", "restart"));
+		Assert.Contains("Level: 1", After("coin"));
 	}
 
 	[Fact]
