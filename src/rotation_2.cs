@@ -21,7 +21,7 @@ public class rotation_2 : MonoBehaviour
         player.transform.position = new Vector3(-75f, -3, -101);
         // The score text must be a plain integer, such as "3" becoming "4"; anything else makes
         // Parse throw.
-        localscore = System.Int32.Parse(score.GetComponent<Text>().text);
+        localscore = int.Parse(score.GetComponent<Text>().text);
         localscore = localscore + 1;
         score.GetComponent<Text>().text = localscore.ToString();
     }
