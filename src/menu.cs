@@ -10,7 +10,7 @@ public class menu : MonoBehaviour
     public GameObject score;
     public GameObject tutorial;
 
-    int number;
+    int menuState;
 
     void Start()
     {
@@ -32,17 +32,17 @@ public class menu : MonoBehaviour
 
     void Update()
     {
-        // Escape toggles the pause menu; number tracks its state, 0 meaning closed and 1 meaning
+        // Escape toggles the pause menu; menuState tracks its state, 0 meaning closed and 1 meaning
         // open, and the cursor is shown only while it is open.
         if(Input.GetKeyDown(KeyCode.Escape)){
-           if(number == 0){
+           if(menuState == 0){
                 esc.SetActive(true);
-                number = 1;
+                menuState = 1;
                 Cursor.visible = true;
            }
-           else if(number == 1){
+           else if(menuState == 1){
                 esc.SetActive(false);
-                number = 0;
+                menuState = 0;
                 Cursor.visible = false;
            }
         }
